@@ -14,7 +14,7 @@ public interface ICertificateCheckApi
     /// Get logged in user's certificates
     /// </summary>
     [Get("/User/GetCertificates")]
-    Task<IApiResponse<ApiResponse<CertificateDto>>> GetCertificates(int? page = 1
+    Task<IApiResponse<Models.ApiResponse<CertificateDto>>> GetCertificates(int? page = 1
         , int? pageSize = 10, string? query = null);
 
     /// <summary>

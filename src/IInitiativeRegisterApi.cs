@@ -14,6 +14,6 @@ namespace DorneRix
         /// value off the query.
         /// </summary>
         [Get("/InitiativeRegisters/GetEnrolledUsersByBookingId")]
-        Task<IApiResponse<ApiResponse<InitiativeRegisterEnrolledShortenDto>>> GetEnrolledUsersByBookingId(Guid bookingId, int? page = 1, int? pageSize = 10);
+        Task<IApiResponse<Models.ApiResponse<InitiativeRegisterEnrolledShortenDto>>> GetEnrolledUsersByBookingId(Guid bookingId, int? page = 1, int? pageSize = 10);
     }
 }

@@ -19,13 +19,13 @@ namespace DorneRix
         /// null userProfileId or query is left off the query string.
         /// </summary>
         [Get("/User/GetInitiativeRegisters")]
-        Task<IApiResponse<ApiResponse<InitiativeRegisterDto>>> GetInitiativeRegisters(Guid? userProfileId = null, int? page = 1, int? pageSize = 10, string? query = null);
+        Task<IApiResponse<Models.ApiResponse<InitiativeRegisterDto>>> GetInitiativeRegisters(Guid? userProfileId = null, int? page = 1, int? pageSize = 10, string? query = null);
 
         /// <summary>
         /// Paged with the same defaults and null handling as GetInitiativeRegisters.
         /// </summary>
         [Get("/User/GetInitiativeRegisterLights")]
-        Task<IApiResponse<ApiResponse<UserInitiativeRegisterUiDto>>> GetInitiativeRegisterLights(Guid? userProfileId = null, int? page = 1, int? pageSize = 10, string? query = null);
+        Task<IApiResponse<Models.ApiResponse<UserInitiativeRegisterUiDto>>> GetInitiativeRegisterLights(Guid? userProfileId = null, int? page = 1, int? pageSize = 10, string? query = null);
 
         [Get("/User/GetInitiativeRegisterById/{id}")]
         Task<IApiResponse<RegisteredUsersPortalDetailsDto>> GetInitiativeRegisterById(Guid id);

@@ -7,7 +7,7 @@ namespace DorneRix.Models
     /// Enrolled person in a training programme. Id is the register entry's id, not UserProfileId;
     /// GradeBook links back through its InitiativeRegisterId.
     /// </summary>
-    public class InitiativeRegisterEnrolledDto
+    public class InitiativeRegisterEnrolledShortenDto
     {
         public Guid Id { get; set; } //InitiativeRegisterId
 

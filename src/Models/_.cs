@@ -117,11 +117,14 @@ public class UserProfileDto
             if (Birthdate is null)
                 return false;
 
-            // Only calendar years are compared, so a birthday later this year is not taken into
-            // account. For example, a person born in December 2008 counts as 18 in January 2026
-            // and is not a minor, although they are still 17. When Birthdate is null the profile
-            // is treated as an adult.
-            return DateOnly.FromDateTime(DateTime.Today).Year - Birthdate.Value.Year < 18;
+            // The full age counts: a birthday not reached yet this year takes one year off, so a
+            // person born in December 2008 is still 17, a minor, in January 2026. When Birthdate
+            // is null the profile is treated as an adult.
+            var today = DateOnly.FromDateTime(DateTime.Today);
+            var age = today.Year - Birthdate.Value.Year;
+            if (Birthdate.Value > today.AddYears(-age))
+                age--;
+            return age < 18;
         }
     }
 
