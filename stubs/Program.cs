@@ -74,6 +74,7 @@ namespace Stubs
             });
 
             app.MapUserRoutes(store);
+            app.MapFormRoutes(store);
             return app;
         }
 

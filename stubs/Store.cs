@@ -24,6 +24,29 @@ public class Registration : InitiativeRegisterDto
     public string? BookingName { get; set; }
 }
 
+/// <summary>
+/// A form template with its questions, its description and how many questions a page shows.
+/// </summary>
+public class FormTemplate : FormTemplateWithQuestionsDto
+{
+    public string? Description { get; set; }
+    public int QuestionPerPage { get; set; }
+}
+
+public class FormPublic : FormPublicDto
+{
+    public CategoryType CategoryType { get; set; }
+}
+
+/// <summary>
+/// A submission of a public or internal form, with the form and the user it belongs to.
+/// </summary>
+public class Submission : FormSubmissionDto
+{
+    public Guid FormId { get; set; }
+    public Guid UserId { get; set; }
+}
+
 public class Store
 {
     public List<Client> Clients { get; set; } = new();
@@ -32,6 +55,10 @@ public class Store
     public List<Registration> Registrations { get; set; } = new();
     public List<OperationTaskStudentDto> Meetings { get; set; } = new();
     public List<CertificateDto> Certificates { get; set; } = new();
+    public List<FormTemplate> FormTemplates { get; set; } = new();
+    public List<FormPublic> FormPublics { get; set; } = new();
+    public List<FormInternalDto> FormInternals { get; set; } = new();
+    public List<Submission> Submissions { get; } = new();
 
     public ConcurrentDictionary<string, IssuedToken> Tokens { get; } = new();
 
@@ -39,11 +66,23 @@ public class Store
 
     public StubUser? Profile(Guid userProfileId) => Users.Find(u => u.Id == userProfileId);
 
+    public FormTemplate? Template(Guid id) => FormTemplates.Find(t => t.Id == id);
+
+    private FormTemplateDto? TemplateDto(Guid id) =>
+        Template(id) is { } t ? new FormTemplateDto { Id = t.Id, Title = t.Title, Description = t.Description } : null;
+
     /// <summary>
-    /// Fills each registration's publish and profile from their ids.
+    /// Fills each registration's publish and profile, and each form's template, from their ids.
     /// </summary>
     public void Link()
     {
+        foreach (var form in FormPublics)
+            form.FormTemplate = TemplateDto(form.FormTemplateId)!;
+        foreach (var form in FormInternals)
+        {
+            form.FormTemplate = TemplateDto(form.FormTemplateId)!;
+            form.UserProfile = Profile(form.UserProfileId)!;
+        }
         foreach (var registration in Registrations)
         {
             registration.InitiativePublish = Publish(registration.InitiativePublishId);

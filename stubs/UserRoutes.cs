@@ -60,7 +60,13 @@ public static class UserRoutes
                 InitiativeTitle = r.InitiativePublish?.Title ?? "",
                 InitiativeDescription = r.InitiativePublish?.Description ?? "",
                 InitiativeStartDate = r.InitiativePublish?.StartDate ?? default,
-                InitiativeEndDate = r.InitiativePublish?.EndDate ?? default
+                InitiativeEndDate = r.InitiativePublish?.EndDate ?? default,
+                InitiativeRegisterFormInternals = store.FormInternals
+                    .Where(f => r.InitiativeRegisterFormInternals.Any(j => j.FormInternalId == f.Id))
+                    .Select(f => new InitiativeRegisterFormInternalPortalDetailsDto
+                    {
+                        FormInternalId = f.Id, FormInternalStartOn = f.StartOn, FormInternalEndOn = f.EndOn ?? default
+                    }).ToList()
             });
         });
 
