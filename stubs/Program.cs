@@ -75,6 +75,7 @@ namespace Stubs
 
             app.MapUserRoutes(store);
             app.MapFormRoutes(store);
+            app.MapEvaluationRoutes(store);
             return app;
         }
 

@@ -1,6 +1,7 @@
 // The stand-in's in-memory store: what data.json holds, and what calls write. It uses the library's
 // own models, with a few fields of the back end's that the library does not carry.
 using System.Collections.Concurrent;
+using DorneRix.Commands;
 using DorneRix.Models;
 using DorneRix.Models.Enums;
 
@@ -17,6 +18,13 @@ public class StubUser : UserProfileDto
 {
     public string Password { get; set; } = "";
 }
+
+public class Publish : InitiativePublishDto
+{
+    public Guid? EvaluationFormTemplateId { get; set; }
+}
+
+public record AbsentAttendance(Guid InitiativeRegisterId);
 
 public class Registration : InitiativeRegisterDto
 {
@@ -51,7 +59,7 @@ public class Store
 {
     public List<Client> Clients { get; set; } = new();
     public List<StubUser> Users { get; set; } = new();
-    public List<InitiativePublishDto> InitiativePublishes { get; set; } = new();
+    public List<Publish> InitiativePublishes { get; set; } = new();
     public List<Registration> Registrations { get; set; } = new();
     public List<OperationTaskStudentDto> Meetings { get; set; } = new();
     public List<CertificateDto> Certificates { get; set; } = new();
@@ -59,10 +67,13 @@ public class Store
     public List<FormPublic> FormPublics { get; set; } = new();
     public List<FormInternalDto> FormInternals { get; set; } = new();
     public List<Submission> Submissions { get; } = new();
+    public List<AbsentAttendance> AbsentAttendances { get; set; } = new();
+    public List<InitiativePublishGradeBookDto> GradeBooks { get; set; } = new();
+    public List<CreateInitiativeRegisterEvaluationCommand> Evaluations { get; } = new();
 
     public ConcurrentDictionary<string, IssuedToken> Tokens { get; } = new();
 
-    public InitiativePublishDto? Publish(Guid id) => InitiativePublishes.Find(p => p.Id == id);
+    public Publish? Publish(Guid id) => InitiativePublishes.Find(p => p.Id == id);
 
     public StubUser? Profile(Guid userProfileId) => Users.Find(u => u.Id == userProfileId);
 
