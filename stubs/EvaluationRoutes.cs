@@ -9,8 +9,6 @@ public static class EvaluationRoutes
 {
     public static void MapEvaluationRoutes(this WebApplication app, Store store)
     {
-        Registration? Find(Guid id) => store.Registrations.Find(r => r.Id == id);
-
         string Name(UserProfileDto? profile) => $"{profile?.FirstName} {profile?.FatherName} {profile?.FamilyName}";
 
         // The person of a registration, as the holder of initiativeRegisterId evaluates them.
@@ -27,7 +25,7 @@ public static class EvaluationRoutes
 
         app.MapGet("/InitiativeRegisterEvaluations/GetInitiativeRegisterEvaluations", (Guid initiativeRegisterId) =>
         {
-            var holder = Find(initiativeRegisterId);
+            var holder = store.Registration(initiativeRegisterId);
             if (holder == null)
                 return Results.NotFound();
             return Results.Ok(store.Registrations
@@ -38,7 +36,7 @@ public static class EvaluationRoutes
 
         app.MapPost("/InitiativeRegisterEvaluations/Create", (CreateInitiativeRegisterEvaluationCommand command) =>
         {
-            if (Find(command.InitiativeRegisterId) == null || Submitted(command.InitiativeRegisterId, command.EvaluatedUserProfileId))
+            if (store.Registration(command.InitiativeRegisterId) == null || Submitted(command.InitiativeRegisterId, command.EvaluatedUserProfileId))
                 return Results.BadRequest();
             store.Evaluations.Add(command);
             return Results.Ok();
@@ -48,7 +46,7 @@ public static class EvaluationRoutes
             Submitted(initiativeRegisterId, evaluatedUserProfileId));
 
         app.MapGet("/InitiativeRegisterEvaluations/GetAbsentAttendances", (string? query) =>
-            store.AbsentAttendances.Select(a => Find(a.InitiativeRegisterId)).OfType<Registration>()
+            store.AbsentAttendances.Select(a => store.Registration(a.InitiativeRegisterId)).OfType<Registration>()
                 .Where(r => Name(r.UserProfile).Contains(query ?? "", StringComparison.OrdinalIgnoreCase)
                             || r.UserProfile?.NationalId.Contains(query ?? "") == true)
                 .Select(r => Evaluation(r.Id, r)).ToList());

@@ -1,6 +1,7 @@
 // The stand-in's routes for IFormPublicSubmissionApi, IFormInternalSubmissionApi and IFormTemplateApi.
 using DorneRix.Commands;
 using DorneRix.Models;
+using DorneRix.Models.Enums;
 
 namespace Stubs;
 
@@ -34,7 +35,7 @@ public static class FormRoutes
         app.MapGet("/FormPublics/Get/{id}", GetPublic);
         app.MapGet("/FormPublics/Wait/{id}", GetPublic);
 
-        app.MapGet("/FormPublics/GetBySlug/{slug}/{categoryType}", (string slug, DorneRix.Models.Enums.CategoryType categoryType) =>
+        app.MapGet("/FormPublics/GetBySlug/{slug}/{categoryType}", (string slug, CategoryType categoryType) =>
         {
             var f = store.FormPublics.Find(f => f.Slug == slug && f.CategoryType == categoryType);
             if (f == null)

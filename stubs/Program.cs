@@ -1,7 +1,6 @@
 // Stand-in for the operations back end and its identity server, which can't be had here: one small
 // app on loopback that issues tokens and answers the routes of the library's interfaces from an
 // in-memory store loaded from data.json (setting DataFile gives another file).
-using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;

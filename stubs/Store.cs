@@ -75,6 +75,15 @@ public class Store
 
     public Publish? Publish(Guid id) => InitiativePublishes.Find(p => p.Id == id);
 
+    public Registration? Registration(Guid id) => Registrations.Find(r => r.Id == id);
+
+    /// <summary>
+    /// The profile's registration in the publish that is not cancelled, if any.
+    /// </summary>
+    public Registration? LiveRegistration(Guid userProfileId, Guid initiativePublishId) =>
+        Registrations.Find(r => r.UserProfileId == userProfileId && r.InitiativePublishId == initiativePublishId
+                                && r.Status != InitiativeRegisterStatus.Cancelled);
+
     public StubUser? Profile(Guid userProfileId) => Users.Find(u => u.Id == userProfileId);
 
     public FormTemplate? Template(Guid id) => FormTemplates.Find(t => t.Id == id);

@@ -49,7 +49,7 @@ public static class UserRoutes
 
         app.MapGet("/User/GetInitiativeRegisterById/{id}", (Guid id) =>
         {
-            var r = store.Registrations.Find(r => r.Id == id);
+            var r = store.Registration(id);
             if (r == null)
                 return Results.NotFound();
             return Results.Ok(new RegisteredUsersPortalDetailsDto
@@ -72,15 +72,12 @@ public static class UserRoutes
 
         app.MapGet("/User/IsUserRegisteredInInitiative/{userProfileId}/{initiativePublishId}/{initiativeCategoryId}",
             (Guid userProfileId, Guid initiativePublishId) =>
-                store.Registrations.Find(r => r.UserProfileId == userProfileId && r.InitiativePublishId == initiativePublishId
-                                              && r.Status != InitiativeRegisterStatus.Cancelled)?.Id ?? Guid.Empty);
+                store.LiveRegistration(userProfileId, initiativePublishId)?.Id ?? Guid.Empty);
 
         app.MapPost("/User/Register", (CreateInitiativeRegisterCommand command) =>
         {
             var publish = store.Publish(command.InitiativePublishId);
-            if (publish == null || store.Registrations.Any(r => r.UserProfileId == command.UserProfileId
-                                                              && r.InitiativePublishId == publish.Id
-                                                              && r.Status != InitiativeRegisterStatus.Cancelled))
+            if (publish == null || store.LiveRegistration(command.UserProfileId, publish.Id) != null)
                 return Results.BadRequest();
             var submission = command.Fill == null ? null : new FormSubmissionDto
             {
@@ -118,7 +115,7 @@ public static class UserRoutes
 
         app.MapPut("/User/CancelInitiativeRegister/{initiativeRegisterId}", (Guid initiativeRegisterId) =>
         {
-            var r = store.Registrations.Find(r => r.Id == initiativeRegisterId);
+            var r = store.Registration(initiativeRegisterId);
             if (r == null)
                 return Results.NotFound();
             r.Status = InitiativeRegisterStatus.Cancelled;
