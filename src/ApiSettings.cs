@@ -71,7 +71,7 @@ public class AuthorizationMessageClientCredentialsHandler : DelegatingHandler
                     _httpContextAccessor.HttpContext.RequestServices.GetRequiredService<
                         MitatiaOperationIntegrationsApiSettings>();
 
-                var client = new RestClient(new RestClientOptions(settings.IdentityServerBaseUrl)
+                using var client = new RestClient(new RestClientOptions(settings.IdentityServerBaseUrl)
                 {
                     Timeout = TimeSpan.FromMinutes(5)
                 });
