@@ -46,7 +46,7 @@ public class AuthorizationMessageHandler : DelegatingHandler
 /// </summary>
 public class AuthorizationMessageClientCredentialsHandler : DelegatingHandler
 {
-    private const string Initiativeslandingsdktoken = "OperationIntegrationsSDKToken";
+    private const string TokenCacheKey = "OperationIntegrationsSDKToken";
     private readonly IHttpContextAccessor _httpContextAccessor;
     private readonly MyMemoryCache _myMemoryCache;
 
@@ -65,7 +65,7 @@ public class AuthorizationMessageClientCredentialsHandler : DelegatingHandler
         if (request.Headers.Authorization != null)
         {
             // On a miss, the token is fetched with a form-encoded client_credentials POST.
-            if (!_myMemoryCache.Cache.TryGetValue(Initiativeslandingsdktoken, out TokenResponse accessToken))
+            if (!_myMemoryCache.Cache.TryGetValue(TokenCacheKey, out TokenResponse accessToken))
             {
                 var settings =
                     _httpContextAccessor.HttpContext.RequestServices.GetRequiredService<
@@ -75,18 +75,18 @@ public class AuthorizationMessageClientCredentialsHandler : DelegatingHandler
                 {
                     Timeout = TimeSpan.FromMinutes(5)
                 });
-                var rr = new RestRequest(settings.IdentityServerTokenUrl, Method.Post);
-                rr.AddHeader("content-type", "application/x-www-form-urlencoded");
-                rr.AddParameter("grant_type", "client_credentials");
-                rr.AddParameter("client_id", settings.ClientId);
-                rr.AddParameter("client_secret", settings.ClientSecret);
+                var tokenRequest = new RestRequest(settings.IdentityServerTokenUrl, Method.Post);
+                tokenRequest.AddHeader("content-type", "application/x-www-form-urlencoded");
+                tokenRequest.AddParameter("grant_type", "client_credentials");
+                tokenRequest.AddParameter("client_id", settings.ClientId);
+                tokenRequest.AddParameter("client_secret", settings.ClientSecret);
                 // Each scope is sent as its own "scope" parameter.
-                if (settings.Scopes?.ToList() != null)
+                if (settings.Scopes != null)
                     settings.Scopes.ToList().ForEach(s =>
                     {
-                        rr.AddParameter("scope", s);
+                        tokenRequest.AddParameter("scope", s);
                     });
-                accessToken = client.Post<TokenResponse>(rr);
+                accessToken = client.Post<TokenResponse>(tokenRequest);
 
                 // The entry lives for ExpiresIn minus 20 seconds, e.g. 3600 gives 3580, or 100
                 // seconds if there was no response. SetSize is required because the cache has a
@@ -97,7 +97,7 @@ public class AuthorizationMessageClientCredentialsHandler : DelegatingHandler
                     .SetSlidingExpiration(TimeSpan.FromSeconds(accessToken?.ExpiresIn - 20 ?? 100))
                     .SetSize(1);
 
-                _myMemoryCache.Cache.Set(Initiativeslandingsdktoken, accessToken, cacheEntryOptions);
+                _myMemoryCache.Cache.Set(TokenCacheKey, accessToken, cacheEntryOptions);
             }
 
             request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue(
