@@ -1,6 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
 using Refit;
-using RestSharp;
 
 namespace DorneRix;
 
@@ -58,47 +57,47 @@ public static class OperationsApiExtensions
     /// </summary>
     public static IServiceCollection SetupOperationIntegrationsApi(
         this IServiceCollection services,
-        MitatiaOperationIntegrationsApiSettings mitatiaInitiativesIntegrationsApiSettings)
+        MitatiaOperationIntegrationsApiSettings mitatiaOperationIntegrationsApiSettings)
     {
         services.AddHttpContextAccessor();
         // Must be a singleton so the cached token outlives the transient handlers and single
         // requests.
         services.AddSingleton<MyMemoryCache>();
         // The handler reads this instance from the request services when it fetches a token.
-        services.AddSingleton(mitatiaInitiativesIntegrationsApiSettings);
+        services.AddSingleton(mitatiaOperationIntegrationsApiSettings);
         services.AddTransient<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<IFormInternalSubmissionApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<IOperationStatisticsApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<IFormPublicSubmissionApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
 
         services.AddRefitClient<IOperationUserApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<ICertificateCheckApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<IOperationEvaluationsApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<IFormTemplateApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         services.AddRefitClient<IInitiativeRegisterApi>().ConfigureHttpClient(client =>
-                client.BaseAddress = new Uri(mitatiaInitiativesIntegrationsApiSettings.Url))
+                client.BaseAddress = new Uri(mitatiaOperationIntegrationsApiSettings.Url))
             .AddHttpMessageHandler<AuthorizationMessageClientCredentialsHandler>();
 
         return services;
