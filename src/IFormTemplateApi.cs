@@ -1,7 +1,6 @@
 using Refit;
 using System.Threading.Tasks;
 using System;
-using DorneRix.Commands;
 using DorneRix.Models;
 
 namespace DorneRix

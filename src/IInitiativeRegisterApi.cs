@@ -2,7 +2,6 @@ using Refit;
 using DorneRix.Models;
 using System.Threading.Tasks;
 using System;
-using System.Net.Http.Headers;
 
 namespace DorneRix
 {

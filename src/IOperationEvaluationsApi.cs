@@ -2,10 +2,8 @@ using Refit;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
-using System.Net.Http.Headers;
 using DorneRix.Commands;
 using DorneRix.Models;
-using DorneRix.Models.Enums;
 
 namespace DorneRix
 {

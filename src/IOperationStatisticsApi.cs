@@ -1,9 +1,6 @@
 using Refit;
 using System.Threading.Tasks;
-using System.Net.Http.Headers;
-using DorneRix.Commands;
 using DorneRix.Models;
-using DorneRix.Models.Enums;
 
 namespace DorneRix
 {

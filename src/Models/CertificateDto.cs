@@ -1,4 +1,3 @@
-using System.Text.Json.Serialization;
 namespace DorneRix.Models;
 /// <summary>
 /// IssueDate is always present. Start, end and expiration dates and InitiativeRegisterId may be

@@ -1,5 +1,3 @@
-using DorneRix.Models.Enums;
-
 namespace DorneRix.Models;
 
 public class InitiativePublishStreamDto
